@@ -7,9 +7,6 @@ using SharpMap.Rendering;
 using SharpMap.Styles;
 using SharpMap.Data;
 using SharpMap.Data.Providers;
-using SharpMap.Data.Providers.GeoData;
-using SharpMap.Map.Tools;
-using SharpMap.Presentation;
 using SharpMap;
 using GeoAPI;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -736,6 +733,59 @@ namespace TGRAM
             writerFileInfo.Close();
             writerFileInfo = null;
             MessageBoxEx.Show("Fitting results saved in " + this.lblFileName.Text);
+        }
+
+        private void checkBox_Fitting_CheckedChanged(object sender, EventArgs e)
+        {
+            //checked: show the fitting controls under the chart; unchecked: hide them and give their room back to the chart
+            chart.Height = (checkBox_Fitting.Checked ? labelX3.Top - 11 : btnFitting.Bottom) - chart.Top;
+            Control[] fittingControls = { labelX3, cboMathModel, btnFitting, labelX1, txtBoxPixelSize, labelX2, txtBoxNumPixels, btnSaveFittingResult,
+                lbl_i, lbl_a, doubleInput_a, lbl_lambda, doubleInput_lambda, lbl_alpha, doubleInput_alpha, lbl_beta, doubleInput_beta, lbl_w, doubleInput_w };
+            for (int i = 0; i < fittingControls.Length; i++)
+            {
+                fittingControls[i].Visible = checkBox_Fitting.Checked && i < 8;
+            }
+            if (checkBox_Fitting.Checked && cboMathModel.SelectedIndex >= 0)
+            {
+                cboMathModel_SelectedIndexChanged(sender, e);
+            }
+        }
+
+        private bool OpenExcelAndWriteFittingModelData(string strFileName, string strModelName, double a, double lambda, double alpha, double beta, double w, int iPixelSize, int iNumOfPixels)
+        {
+            double dblDeltaLagForModel;
+            double[] Pij_valueArray = GenerateFittingModel_P_ValueArray(strModelName, strFromClassName, strToClassName, iPixelSize * iNumOfPixels, iPixelSize, out dblDeltaLagForModel, a, lambda, alpha, beta, w, dblClassProbability, 1);
+            List<string> strModelRow = new List<string> { strModelName };
+            string[] strParameterNames = { "a", "lambda", "alpha", "beta", "w" };
+            double[] dblParameters = { a, lambda, alpha, beta, w };
+            for (int i = 0; i < dblParameters.Length; i++)
+            {
+                if (!double.IsNaN(dblParameters[i]))
+                {
+                    strModelRow.Add(strParameterNames[i] + "=" + dblParameters[i]);
+                }
+            }
+            return frmMain.m_CurrentWin.WriteModelResultToExcel(strFileName, strModelRow.ToArray(), iPixelSize, "P(" + strFromClassName + ", " + strToClassName + ")", Pij_valueArray);
+        }
+
+        //P(i,k)(h) = 1 - the sum of the other transiograms of the row at h (their row 10)
+        private bool CalculateProbabilityBaseOnOtherTransiograms(string strFileName, List<string> otherFiles, string strModelName, int iPixelSize, int iNumOfPixels)
+        {
+            double[] Pij_valueArray = Enumerable.Repeat(1.0, iNumOfPixels + 1).ToArray();
+            foreach (string strOtherFile in otherFiles)
+            {
+                string[,] strDataArray = frmMain.m_CurrentWin.OpenExcel(strOtherFile);
+                if (strDataArray.GetLength(0) < 10)
+                {
+                    MessageBoxEx.Show(Path.GetFileNameWithoutExtension(strOtherFile) + " has no interpolated or fitted values yet.");
+                    return false;
+                }
+                for (int i = 0; i < Pij_valueArray.Length; i++)
+                {
+                    Pij_valueArray[i] -= double.Parse(strDataArray[9, i + 1]);
+                }
+            }
+            return frmMain.m_CurrentWin.WriteModelResultToExcel(strFileName, new string[] { strModelName }, iPixelSize, "P(" + strFromClassName + ", " + strToClassName + ")", Pij_valueArray);
         }
 
         private void frmViewTransiogram_FormClosing(object sender, FormClosingEventArgs e)

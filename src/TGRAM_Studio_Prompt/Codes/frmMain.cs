@@ -204,7 +204,7 @@ namespace TGRAM
                     }
                     string strFilePath = strShapefilePath;
                     if (strFilePath == "") return;
-                    int index = strFilePath.LastIndexOf("\\");
+                    int index = strFilePath.LastIndexOfAny(new char[] { '\\', '/' });
                     string strFolder = strFilePath.Substring(0, index);
                     string strFileName = strFilePath.Substring(index + 1);
                     VectorLayer layVector = new VectorLayer(strFileName);
@@ -736,9 +736,7 @@ namespace TGRAM
         public void NewExcelFileWithContents(string strFilePath, string strFileName, ref string[,,] strTransioBaseArray,
             int iRowNumber, int[] arrLagIntervals, int iPixelSize, int iNumOfPixels, string strMethodOfFitting)
         {
-            Microsoft.Office.Interop.Excel.Application excelApp =
-                (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance
-                (Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
             Microsoft.Office.Interop.Excel.Workbook excelBook = null;
             Microsoft.Office.Interop.Excel.Worksheet excelSheet = null;
             object missing = System.Reflection.Missing.Value;
@@ -1191,9 +1189,7 @@ namespace TGRAM
 
         private void NewExcelFileAndWriteFinalResult(string strFullFileName, string[,] strResultArray)
         {
-            Microsoft.Office.Interop.Excel.Application excelApp =
-                (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance
-                (Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
             if (excelApp == null)
             {
                 MessageBoxEx.Show("Can not access excel");
@@ -1218,11 +1214,106 @@ namespace TGRAM
             excelApp = null;
         }
 
+        public string[,] OpenExcel(string strFullFileName)
+        {
+            return OpenExcelInSpecifiedRange(strFullFileName, 1, 1, 0, 0);
+        }
+
+        //read a block of the first sheet as text, [row, column] from 0, empty cells null; iNumRows 0 reads the whole used range
+        public string[,] OpenExcelInSpecifiedRange(string strFullFileName, int iStartRow, int iStartColumn, int iNumRows, int iNumColumns)
+        {
+            Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Workbook excelBook = excelApp.Workbooks.Open(strFullFileName);
+            Microsoft.Office.Interop.Excel.Worksheet excelSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets[1];
+            object missing = System.Reflection.Missing.Value;
+            if (iNumRows == 0)
+            {
+                iNumRows = excelSheet.UsedRange.Rows.Count;
+                iNumColumns = excelSheet.UsedRange.Columns.Count;
+            }
+            string[,] strDataArray = new string[iNumRows, iNumColumns];
+            for (int i = 0; i < iNumRows; i++)
+            {
+                for (int j = 0; j < iNumColumns; j++)
+                {
+                    object value = ((Microsoft.Office.Interop.Excel.Range)excelSheet.Cells[iStartRow + i, iStartColumn + j]).Value2;
+                    strDataArray[i, j] = value == null ? null : value.ToString();
+                }
+            }
+            excelBook.Close(false, missing, missing);
+            excelApp.Quit();
+            return strDataArray;
+        }
+
+        //write rows 8-10 of a transiogram file: the model's name (and parameters), the lags 0, pSize, 2*pSize, ..., and the transiogram's values at them
+        public bool WriteModelResultToExcel(string strFullFileName, string[] strModelRow, int iPixelSize, string strTransiogramName, double[] dblValues)
+        {
+            try
+            {
+                Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+                Microsoft.Office.Interop.Excel.Workbook excelBook = excelApp.Workbooks.Open(strFullFileName);
+                Microsoft.Office.Interop.Excel.Worksheet excelSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets[1];
+                object missing = System.Reflection.Missing.Value;
+                excelSheet.Cells[8, 1] = "Model";
+                for (int i = 0; i < 6; i++)
+                {
+                    excelSheet.Cells[8, i + 2] = i < strModelRow.Length ? strModelRow[i] : null;
+                }
+                excelSheet.Cells[9, 1] = "Lag (h)";
+                excelSheet.Cells[10, 1] = strTransiogramName;
+                for (int i = 0; i < dblValues.Length; i++)
+                {
+                    excelSheet.Cells[9, i + 2] = i * iPixelSize;
+                    excelSheet.Cells[10, i + 2] = dblValues[i];
+                }
+                excelBook.Save();
+                excelBook.Close(false, missing, missing);
+                excelApp.Quit();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MessageBoxEx.Show("Can not write the file " + strFullFileName + ": " + ex.Message);
+                return false;
+            }
+        }
+
+        public void OpenExcelAndWriteLinearInterpolationData(string strFullFileName, string strMethod, int iNumOfColumns, int iMaxLag, int iDeltaH, int iPixelSize, int iNumOfPixels)
+        {
+            string[,] strDataArray = OpenExcel(strFullFileName);
+            double[] dblValues = new double[iNumOfPixels + 1];
+            for (int i = 0; i <= iNumOfPixels; i++)
+            {
+                //between the experimental points k and k+1 (lags in row 4, probabilities in row 5)
+                double h = i * iPixelSize;
+                int k = Math.Min((int)(h / iDeltaH), iNumOfColumns - 2);
+                double p0 = double.Parse(strDataArray[4, k + 1]);
+                double p1 = double.Parse(strDataArray[4, k + 2]);
+                dblValues[i] = p0 + (p1 - p0) * (h - k * iDeltaH) / iDeltaH;
+            }
+            WriteModelResultToExcel(strFullFileName, new string[] { strMethod }, iPixelSize, strDataArray[4, 0], dblValues);
+        }
+
+        //Pij(h)=(Pj/Pi)*Pji(h), Pj and Pi the proportions in row 1 of the two files, Pji(h) row 10 of the fitted reverse transiogram
+        public void WritePijDataBaseOnPji(string strFileIJ, string strFileJI, string strModelName)
+        {
+            string[,] strIJ = OpenExcel(strFileIJ);
+            string[,] strJI = OpenExcel(strFileJI);
+            double dblPj = double.Parse(strIJ[0, 7]);
+            double dblPi = double.Parse(strJI[0, 7]);
+            double[] dblValues = new double[int.Parse(strIJ[0, 12]) + 1];
+            for (int i = 0; i < dblValues.Length; i++)
+            {
+                dblValues[i] = dblPj / dblPi * double.Parse(strJI[9, i + 1]);
+            }
+            WriteModelResultToExcel(strFileIJ, new string[] { strModelName }, int.Parse(strIJ[0, 10]), strIJ[4, 0], dblValues);
+        }
+
         private void referencesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (System.IO.Directory.Exists(Application.StartupPath + "\\References")== true)
             {
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\References");
+                System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, "References"));
             }
             else
             {
@@ -1233,7 +1324,7 @@ namespace TGRAM
 
         private void tGRAMHelpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string strPdfFileName = Application.StartupPath + "\\Help\\TGRAM Help.pdf";
+            string strPdfFileName = Path.Combine(Application.StartupPath, "Help", "TGRAM Help.pdf");
             if (File.Exists(strPdfFileName) == true)
             {
                 System.Diagnostics.Process pp = new System.Diagnostics.Process();
