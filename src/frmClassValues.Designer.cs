@@ -37,6 +37,7 @@ namespace TGRAM
             this.txtClassValues.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtClassValues.Size = new System.Drawing.Size(260, 220);
             this.txtClassValues.TabIndex = 1;
+            this.txtClassValues.TabStop = false;
             // 
             // btnClose
             // 
