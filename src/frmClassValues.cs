@@ -10,7 +10,6 @@ namespace TGRAM
         {
             InitializeComponent();
             string[] strValues = frmMain.m_CurrentWin.m_strFieldValues;
-            if (strValues == null) strValues = new string[0];
             lblCount.Text = "Number of classes: " + strValues.Length;
             txtClassValues.Lines = strValues;
         }

@@ -10,7 +10,6 @@ namespace TGRAM
         {
             InitializeComponent();
             GeoAPI.Geometries.Envelope env = frmMain.m_CurrentWin.m_pEnvelope;
-            if (env == null) return;
             lblWidth.Text = "Width of the layer's extent: " + env.Width.ToString("0.###");
             lblHeight.Text = "Height of the layer's extent: " + env.Height.ToString("0.###");
             //最大迟滞距离取较短边的一半, 迟滞间隔取其十分之一
@@ -21,21 +20,6 @@ namespace TGRAM
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            if (intInputMaxH.Text.Trim() == "" || intInputMaxH.Value < 1)
-            {
-                MessageBoxEx.Show("Please set the maximum lag distance.");
-                return;
-            }
-            if (intInputDeltaH.Text.Trim() == "" || intInputDeltaH.Value < 1)
-            {
-                MessageBoxEx.Show("Please set the lag interval.");
-                return;
-            }
-            if (intInputDeltaH.Value > intInputMaxH.Value)
-            {
-                MessageBoxEx.Show("The lag interval should not be greater than the maximum lag distance.");
-                return;
-            }
             frmMain.m_CurrentWin.intInputMaxH.Value = intInputMaxH.Value;
             frmMain.m_CurrentWin.intInputDeltaH.Value = intInputDeltaH.Value;
             this.DialogResult = DialogResult.OK;

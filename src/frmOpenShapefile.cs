@@ -77,11 +77,6 @@ namespace TGRAM
             strPath = Path.GetFullPath(strPath);
             string strField = cboField.Text;
             ArrayList strList = frmMain.GetUniqueValue(m_ds, strField);
-            if (strList.Count == 0)
-            {
-                MessageBoxEx.Show("The shapefile has no points.");
-                return;
-            }
 
             frmMain main = frmMain.m_CurrentWin;
             Dictionary<string, IStyle> dict = new Dictionary<string, IStyle>();
@@ -89,7 +84,7 @@ namespace TGRAM
             {
                 VectorStyle myStyle = new VectorStyle();
                 myStyle.PointSize = 5.0F;
-                ((SolidBrush)myStyle.PointColor).Color = main.pointColor[i % main.pointColor.Length];
+                ((SolidBrush)myStyle.PointColor).Color = main.pointColor[i];
                 dict.Add(strList[i].ToString(), myStyle);
             }
             VectorLayer layVector = new VectorLayer(Path.GetFileName(strPath));

@@ -179,11 +179,6 @@ namespace DevComponents.Editors
         public bool ShowUpDown { get; set; }
         public double Increment { get; set; }
         public override string Text { get { return base.Text ?? ""; } set { base.Text = value ?? ""; } }
-        public double Value
-        {
-            get { double v; return double.TryParse(Text.Trim(), out v) ? v : 0; }
-            set { Text = value.ToString(CultureInfo.CurrentCulture); }
-        }
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             char c = e.KeyChar;
