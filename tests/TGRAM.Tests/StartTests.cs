@@ -1,6 +1,9 @@
-using System;
-using System.IO;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using TabControl = DevComponents.DotNetBar.TabControl;
+using eTabStripStyle = DevComponents.DotNetBar.eTabStripStyle;
+using SharpMap.Layers;
 using Xunit;
 
 namespace TGRAM.Tests
@@ -8,21 +11,27 @@ namespace TGRAM.Tests
     [Collection("TGRAM")]
     public class StartTests
     {
+        // job 1
         [Fact]
-        public void StartOpensMainWindowWithSavedSettings()
+        public void StartOpensMainWindowWithSavedSettingsAndDefaultShapefile()
         {
             Ui.StartupFile("InterfaceColor.ini", "black\n");
             Ui.StartupFile("TabCtrlStyle.ini", "Office2003\n");
-            Ui.StartupFile("StartMap.ini", "");
+            string strShapefile = Ui.SamplePoints(Ui.TempFolder());
+            Ui.StartupFile("StartMap.ini", strShapefile + "\nClass\n3\n1\n2\n3\n");
             using (frmMain frm = new frmMain())
             {
                 Assert.Same(frm, frmMain.m_CurrentWin);
                 frm.Show();
                 Assert.True(Ui.Field<ToolStripMenuItem>(frm, "blackCoolToolStripMenuItem").Checked);
+                Assert.Equal(Color.FromArgb(125, 125, 125), frm.BackColor);
                 Assert.True(Ui.Field<ToolStripMenuItem>(frm, "office2003ToolStripMenuItem").Checked);
-                Assert.Equal(DevComponents.DotNetBar.eTabStripStyle.Office2003, Ui.Field<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").Style);
-                Assert.Equal(2, frm.cboLayer.Items.Count == 0 ? 2 : 0);
-                Console.WriteLine("StartupPath=" + Application.StartupPath + " args0=" + Environment.GetCommandLineArgs()[0] + " entry=" + System.Reflection.Assembly.GetEntryAssembly());
+                Assert.Equal(eTabStripStyle.Office2003, Ui.Field<TabControl>(frm, "tabControl1").Style);
+                VectorLayer layer = (VectorLayer)Assert.Single(frm.mapBox1.Map.Layers);
+                Assert.Equal("points.shp", layer.LayerName);
+                Assert.Equal(1000, layer.Envelope.Width);
+                Assert.Equal(new object[] { "points.shp" }, frm.cboLayer.Items.Cast<object>());
+                Assert.Equal("points.shp - TGRAM Studio", frm.Text);
             }
         }
     }
