@@ -16,6 +16,7 @@ namespace TGRAM
     public partial class frmOpenShapefile : DevComponents.DotNetBar.Office2007Form
     {
         FeatureDataSet m_ds;
+        ShapeFile m_shp;
 
         public frmOpenShapefile()
         {
@@ -36,6 +37,7 @@ namespace TGRAM
         private void txtPath_TextChanged(object sender, EventArgs e)
         {
             m_ds = null;
+            m_shp = null;
             cboField.Items.Clear();
             string strPath = txtPath.Text.Trim();
             if (!strPath.ToLower().EndsWith(".shp") || !File.Exists(strPath)) return;
@@ -49,6 +51,7 @@ namespace TGRAM
                     cboField.Items.Add(ds.Tables[0].Columns[i].ColumnName);
                 }
                 m_ds = ds;
+                m_shp = shp;
             }
             catch (Exception ex)
             {
@@ -88,7 +91,7 @@ namespace TGRAM
                 dict.Add(strList[i].ToString(), myStyle);
             }
             VectorLayer layVector = new VectorLayer(Path.GetFileName(strPath));
-            layVector.DataSource = new ShapeFile(strPath, true);
+            layVector.DataSource = m_shp;
             layVector.Theme = new UniqueValuesTheme<string>(strField, dict, dict[strList[0].ToString()]);
 
             main.mapBox1.Map.Layers.Clear();
