@@ -593,7 +593,7 @@ namespace TGRAM
 
         private void btnSaveFittingResult_Click(object sender, EventArgs e)
         {
-            if (!chart.Series.Contains(serie_model))
+            if (!chart.Series.Contains(serie_model) || !cboMathModel.Items.Contains(this.strModelName))
             {
                 MessageBoxEx.Show("Please use a fitting model first.");
                 return;

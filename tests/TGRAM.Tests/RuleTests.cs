@@ -51,6 +51,11 @@ namespace TGRAM.Tests
                 Assert.Equal(new[] { "maxSill", "Pixel Size", "5", "Number of Pixels", "8" }, Enumerable.Range(8, 5).Select(j => p11[0, j]));
                 Ui.Near(new[] { 5 / 13.0, 4 / 13.0 }, new[] { double.Parse(p11[0, 7]), double.Parse(frm.OpenExcel(Ui.Xlsx("P(1,2)"))[0, 7]) });
                 Assert.Null(frm.OpenExcel(Ui.Xlsx("P(1,2)"))[0, 8]);
+                // a max lag that is no multiple of the interval: the pairs 50 apart, beyond the last lag class, count in none
+                Ui.FillInputs(frm, "Mathematical models");
+                frm.intInputMaxH.Text = "45";
+                Ui.Answer(() => Ui.Click(frm, "btnGenerate"), DialogResult.Yes, DialogResult.OK);
+                Ui.Near(new[] { 1, 4 / 7.0, 0, 0, 0 }, Ui.Numbers(frm.OpenExcel(Ui.Xlsx("P(1,1)")), 4));
             }
         }
 

@@ -610,6 +610,7 @@ namespace TGRAM
 
                         }
 
+                        Hindex = -1;
                         for (int l_1 = 1; l_1 <= num; l_1++)
                         {
                             if (distance == 0.0)
@@ -803,7 +804,7 @@ namespace TGRAM
 
         private void btnView_Click(object sender, EventArgs e)
         {
-            if (this.strExcelFileFullName == null)
+            if (this.strExcelFileFullName == null || listViewExcelFile.SelectedItems.Count == 0)
             {
                 MessageBoxEx.Show("Please select an Excel file for viewing a transiogram.");
             }
