@@ -49,8 +49,8 @@ namespace TGRAM
             InitializeComponent();
             m_CurrentWin = this;
 
-            StreamReader sr_2 = new StreamReader(Application.StartupPath + "\\InterfaceColor.ini");
-            strInterfaceColorValue = sr_2.ReadLine();
+            StreamReader srInterfaceColor = new StreamReader(Application.StartupPath + "\\InterfaceColor.ini");
+            strInterfaceColorValue = srInterfaceColor.ReadLine();
             if (strInterfaceColorValue != null)
             {
                 SetInterfaceColor(strInterfaceColorValue);
@@ -71,39 +71,39 @@ namespace TGRAM
                     this.vistaGlassToolStripMenuItem.Checked = true;
                 }
             }
-            sr_2.Close();
+            srInterfaceColor.Close();
 
 
             StreamReader sr = new StreamReader(Application.StartupPath + "\\TabCtrlStyle.ini");
-            string strTemp = sr.ReadLine();
-            if (strTemp != null)
+            string strTabCtrlStyle = sr.ReadLine();
+            if (strTabCtrlStyle != null)
             {
-                if (strTemp == "VS2005Dock")
+                if (strTabCtrlStyle == "VS2005Dock")
                 {
                     this.vS2005DockToolStripMenuItem.Checked = true;
                     this.tabControl1.Style = DevComponents.DotNetBar.eTabStripStyle.VS2005Dock;
                 }
-                else if (strTemp == "VS2005")
+                else if (strTabCtrlStyle == "VS2005")
                 {
                     this.vS2005ToolStripMenuItem.Checked = true;
                     this.tabControl1.Style = DevComponents.DotNetBar.eTabStripStyle.VS2005;
                 }
-                else if (strTemp == "SimulatedTheme")
+                else if (strTabCtrlStyle == "SimulatedTheme")
                 {
                     this.simulatedThemeToolStripMenuItem.Checked = true;
                     this.tabControl1.Style = DevComponents.DotNetBar.eTabStripStyle.SimulatedTheme;
                 }
-                else if (strTemp == "Office2003")
+                else if (strTabCtrlStyle == "Office2003")
                 {
                     this.office2003ToolStripMenuItem.Checked = true;
                     this.tabControl1.Style = DevComponents.DotNetBar.eTabStripStyle.Office2003;
                 }
-                else if (strTemp == "Office2007Dock")
+                else if (strTabCtrlStyle == "Office2007Dock")
                 {
                     this.office2007DockToolStripMenuItem.Checked = true;
                     this.tabControl1.Style = DevComponents.DotNetBar.eTabStripStyle.Office2007Dock;
                 }
-                else if (strTemp == "Office2007Document")
+                else if (strTabCtrlStyle == "Office2007Document")
                 {
                     this.office2007DocumentToolStripMenuItem.Checked = true;
                     this.tabControl1.Style = DevComponents.DotNetBar.eTabStripStyle.Office2007Document;
@@ -202,13 +202,11 @@ namespace TGRAM
                     {
                         dict.Add(strList[j].ToString(), myStyle[j]);
                     }
-                    string strFilePath = strShapefilePath;
-                    if (strFilePath == "") return;
-                    int index = strFilePath.LastIndexOfAny(new char[] { '\\', '/' });
-                    string strFolder = strFilePath.Substring(0, index);
-                    string strFileName = strFilePath.Substring(index + 1);
+                    if (strShapefilePath == "") return;
+                    int index = strShapefilePath.LastIndexOfAny(new char[] { '\\', '/' });
+                    string strFileName = strShapefilePath.Substring(index + 1);
                     VectorLayer layVector = new VectorLayer(strFileName);
-                    layVector.DataSource = new ShapeFile(strFilePath, true);
+                    layVector.DataSource = new ShapeFile(strShapefilePath, true);
                     layVector.Theme = new UniqueValuesTheme<string>(strCaption, dict, myStyle[0]);
 
                     m_CurrentWin.mapBox1.Map.Layers.Clear();
@@ -373,13 +371,11 @@ namespace TGRAM
         public static ArrayList GetUniqueValue(FeatureDataSet ds, string strFieldName) 
         {
             ArrayList strList = new ArrayList();
-            uint numRecord = 0;
             string strValue;
             bool isExist;
             foreach (FeatureDataRow dr in ds.Tables[0])
             {
                 strValue = dr[strFieldName].ToString();
-                numRecord++;
                 isExist = false;
                 for (int i = 0; i < strList.Count; i++)
                 {
@@ -487,64 +483,63 @@ namespace TGRAM
                     return;
                 }
 
-                //2. 计算迟滞距离
+                //计算迟滞距离
                 int[] arrLagIntervals;
                 int maxH = int.Parse(intInputMaxH.Text);
-                int detaH = int.Parse(intInputDeltaH.Text);
-                int num = maxH / detaH;
+                int deltaH = int.Parse(intInputDeltaH.Text);
+                int num = maxH / deltaH;
                 arrLagIntervals = new int[num];
                 for (int i = 0; i < num; i++)
                 {
-                    arrLagIntervals[i] = detaH * (i + 1);
+                    arrLagIntervals[i] = deltaH * (i + 1);
                 }
 
                 string[, ,] strBase;
-                int i_1 = m_strFieldValues.Length * m_strFieldValues.Length + 1; //For the excel file to be generated, the column number.
-                int j_1 = num + 1;
-                int k = 3;
-                strBase = new string[i_1, j_1, k];
+                int iNumOfRows = m_strFieldValues.Length * m_strFieldValues.Length + 1; //For the excel file to be generated, the column number.
+                int iNumOfLags = num + 1;
+                strBase = new string[iNumOfRows, iNumOfLags, 3];
                 string[] strFieldValue_FromTo = new string[m_strFieldValues.Length * m_strFieldValues.Length];
 
                 int l = 0;
-                for (int i_2 = 0; i_2 < m_strFieldValues.Length; i_2++)
+                for (int iFrom = 0; iFrom < m_strFieldValues.Length; iFrom++)
                 {
-                    for (int j_2 = 0; j_2 < m_strFieldValues.Length; j_2++)
+                    for (int iTo = 0; iTo < m_strFieldValues.Length; iTo++)
                     {
-                        strFieldValue_FromTo[l] = "P(" + m_strFieldValues[i_2] + "," + m_strFieldValues[j_2] + ")";
+                        strFieldValue_FromTo[l] = "P(" + m_strFieldValues[iFrom] + "," + m_strFieldValues[iTo] + ")";
                         l++;
                     }
                 }
 
                 this.progressBar.Minimum = 0;
-                this.progressBar.Maximum = i_1 - 1;
+                this.progressBar.Maximum = iNumOfRows - 1;
                 this.progressBar.Value = 0;
                 this.progressBar.Visible = true;
-                for (int i_3 = 0; i_3 < i_1; i_3++)
+                for (int i = 0; i < iNumOfRows; i++)
                 {
-                    for (int j_3 = 0; j_3 < j_1; j_3++)
+                    for (int j = 0; j < iNumOfLags; j++)
                     {
                         //第一列
-                        if (i_3 == 0)
+                        if (i == 0)
                         {
-                            if (j_3 == 0)
+                            if (j == 0)
                             {
-                                strBase[0, 0, 0] = "0-" + ((float)detaH / 2).ToString();
+                                strBase[0, 0, 0] = "0-" + ((float)deltaH / 2).ToString();
                             }
                             else
                             {
-                                strBase[0, j_3, 0] = (detaH * j_3 - detaH * 0.5f).ToString() + "-" + (detaH * j_3 + detaH * 0.5f).ToString();
+                                strBase[0, j, 0] = (deltaH * j - deltaH * 0.5f).ToString() + "-" + (deltaH * j + deltaH * 0.5f).ToString();
                             }
                         }
                         else
                         {
-                            strBase[i_3, j_3, 0] = strFieldValue_FromTo[i_3 - 1];
+                            strBase[i, j, 0] = strFieldValue_FromTo[i - 1];
                         }
                         //第二列
-                        strBase[i_3, j_3, 1] = "0";
+                        strBase[i, j, 1] = "0";
                         //第三列
-                        strBase[i_3, j_3, 2] = "0";
+                        strBase[i, j, 2] = "0";
                     }
-                    this.progressBar.Value = i_3;
+                    this.progressBar.Value = i;
                 }
 
                 long numRecord = m_ds.Tables[0].Rows.Count;
@@ -555,8 +550,8 @@ namespace TGRAM
                 foreach (FeatureDataRow dr in m_ds.Tables[0])
                 {
                     arrShpFieldValues[jj, 0] = dr[this.cboClassField.Text].ToString();
-                    arrShpFieldValues[jj, 1] = shp.GetFeature((uint)IDNum).Geometry.InteriorPoint.X.ToString();
-                    arrShpFieldValues[jj, 2] = shp.GetFeature((uint)IDNum).Geometry.InteriorPoint.Y.ToString();
+                    arrShpFieldValues[jj, 1] = shp.GetFeature(IDNum).Geometry.InteriorPoint.X.ToString();
+                    arrShpFieldValues[jj, 2] = shp.GetFeature(IDNum).Geometry.InteriorPoint.Y.ToString();
                     jj++;
                     IDNum++;
                 }
@@ -611,7 +606,7 @@ namespace TGRAM
                         }
 
                         Hindex = -1;
-                        for (int l_1 = 1; l_1 <= num; l_1++)
+                        for (int iLag = 1; iLag <= num; iLag++)
                         {
                             if (distance == 0.0)
                             {
@@ -619,19 +614,19 @@ namespace TGRAM
                                 break;
                             }
 
-                            else if (distance > 0.0 && distance <= 0.5 * detaH)
+                            else if (distance > 0.0 && distance <= 0.5 * deltaH)
                             {
                                 Hindex = -1;
                                 break;
                             }
 
-                            else if (distance > detaH * l_1 - 0.5 * detaH && distance <= detaH * l_1 + 0.5 * detaH)
+                            else if (distance > deltaH * iLag - 0.5 * deltaH && distance <= deltaH * iLag + 0.5 * deltaH)
                             {
-                                Hindex = l_1;
+                                Hindex = iLag;
                                 break;
                             }
 
-                            else if (distance > maxH + 0.5 * detaH)
+                            else if (distance > maxH + 0.5 * deltaH)
                             {
                                 Hindex = -1;
                                 break;
@@ -641,13 +636,13 @@ namespace TGRAM
                         {
                             string strMatch = "P(" + arrShpFieldValues[i, 0] + "," + arrShpFieldValues[j, 0] + ")";
 
-                            for (int k_4 = 1; k_4 < i_1; k_4++)
+                            for (int iRow = 1; iRow < iNumOfRows; iRow++)
                             {
-                                if (strMatch == strBase[k_4, Hindex, 0])
+                                if (strMatch == strBase[iRow, Hindex, 0])
                                 {
-                                    long numMatch = long.Parse(strBase[k_4, Hindex, 1]);
+                                    long numMatch = long.Parse(strBase[iRow, Hindex, 1]);
                                     numMatch = numMatch + 1;
-                                    strBase[k_4, Hindex, 1] = numMatch.ToString();
+                                    strBase[iRow, Hindex, 1] = numMatch.ToString();
                                     break;
                                 }
                             }
@@ -656,49 +651,47 @@ namespace TGRAM
                     this.progressBar.Value = (int)(i* 1.0 / numRecord * 100.0);
                 }
 
-                int i_4 = m_strFieldValues.Length + 1;
-                int j_4 = num + 1;
-                int k_1 = 2;
-                string[, ,] strTransioBaseArray = new string[i_4, j_4, k_1];
-                for (int i_5 = 0; i_5 < i_4; i_5++)
+                int iNumOfFromRows = m_strFieldValues.Length + 1;
+                string[, ,] strTransioBaseArray = new string[iNumOfFromRows, iNumOfLags, 2];
+                for (int iFromRow = 0; iFromRow < iNumOfFromRows; iFromRow++)
                 {
-                    for (int j_5 = 0; j_5 < j_4; j_5++)
+                    for (int iLag = 0; iLag < iNumOfLags; iLag++)
                     {
-                        if (i_5 == 0)
+                        if (iFromRow == 0)
                         {
-                            strTransioBaseArray[i_5, j_5, 0] = strBase[i_5, j_5, 0];
+                            strTransioBaseArray[iFromRow, iLag, 0] = strBase[iFromRow, iLag, 0];
                         }
                         else
                         {
-                            strTransioBaseArray[i_5, j_5, 0] = "P(" + m_strFieldValues[i_5 - 1] + ",";
+                            strTransioBaseArray[iFromRow, iLag, 0] = "P(" + m_strFieldValues[iFromRow - 1] + ",";
                             long numRecord1 = 0;
-                            for (int k_2 = 1; k_2 < i_1; k_2++)
+                            for (int iRow = 1; iRow < iNumOfRows; iRow++)
                             {
-                                if (strBase[k_2, j_5, 0].Substring(0, strTransioBaseArray[i_5, j_5, 0].Length) == strTransioBaseArray[i_5, j_5, 0])
+                                if (strBase[iRow, iLag, 0].Substring(0, strTransioBaseArray[iFromRow, iLag, 0].Length) == strTransioBaseArray[iFromRow, iLag, 0])
                                 {
-                                    numRecord1 = numRecord1 + long.Parse(strBase[k_2, j_5, 1]);
+                                    numRecord1 = numRecord1 + long.Parse(strBase[iRow, iLag, 1]);
                                 }
                             }
-                            strTransioBaseArray[i_5, j_5, 1] = numRecord1.ToString();
+                            strTransioBaseArray[iFromRow, iLag, 1] = numRecord1.ToString();
                         }
                     }
                 }
-                for (int i_6 = 1; i_6 < i_1; i_6++)
+                for (int iRow = 1; iRow < iNumOfRows; iRow++)
                 {
-                    for (int j_6 = 0; j_6 < j_1; j_6++)
+                    for (int iLag = 0; iLag < iNumOfLags; iLag++)
                     {
-                        string strKey = strBase[i_6, j_6, 0].Substring(0, strBase[i_6, j_6, 0].IndexOf(",") + 1);
-                        for (int j_7 = 1; j_7 < i_4; j_7++)
+                        string strKey = strBase[iRow, iLag, 0].Substring(0, strBase[iRow, iLag, 0].IndexOf(",") + 1);
+                        for (int iFromRow = 1; iFromRow < iNumOfFromRows; iFromRow++)
                         {
-                            if (strKey == strTransioBaseArray[j_7, j_6, 0])
+                            if (strKey == strTransioBaseArray[iFromRow, iLag, 0])
                             {
-                                strBase[i_6, j_6, 2] = (float.Parse(strBase[i_6, j_6, 1]) / float.Parse(strTransioBaseArray[j_7, j_6, 1])).ToString();
+                                strBase[iRow, iLag, 2] = (float.Parse(strBase[iRow, iLag, 1]) / float.Parse(strTransioBaseArray[iFromRow, iLag, 1])).ToString();
                             }
                         }
                     }
                 }
                 this.progressBar.Minimum = 0;
-                this.progressBar.Maximum = i_1 - 1;
+                this.progressBar.Maximum = iNumOfRows - 1;
                 this.progressBar.Value = 0;
                 this.progressBar.Visible = true;
                 FileStream fs = new FileStream((txtSavePath.Text + "\\FileInfo.ini"), FileMode.OpenOrCreate, FileAccess.ReadWrite);
@@ -708,23 +701,23 @@ namespace TGRAM
                 string strLine = "";
                 strLine = "FromClass;ToClass;MethodOfModel;FittedOrNot;ModelName;FileName;FilePath";
                 sw.WriteLine(strLine);
-                for (int k_3 = 1; k_3 < i_1; k_3++)
+                for (int iRow = 1; iRow < iNumOfRows; iRow++)
                 {
-                    NewExcelFileWithContents(txtSavePath.Text, strBase[k_3, 0, 0], ref strBase,
-                        k_3, arrLagIntervals, int.Parse(integerInputPixelSize.Text), int.Parse(integerInputNumPixels.Text), cboFittingMethod.Text);
-                    string strFromClass = strBase[k_3, 0, 0].Substring(2, (strBase[k_3, 0, 0].IndexOf(",") - 2));
-                    string strToClass = strBase[k_3, 0, 0].Substring(strBase[k_3, 0, 0].IndexOf(",") + 1, (strBase[k_3, 0, 0].IndexOf(")") - strBase[k_3, 0, 0].IndexOf(",") - 1));
+                    NewExcelFileWithContents(txtSavePath.Text, strBase[iRow, 0, 0], ref strBase,
+                        iRow, arrLagIntervals, int.Parse(integerInputPixelSize.Text), int.Parse(integerInputNumPixels.Text), cboFittingMethod.Text);
+                    string strFromClass = strBase[iRow, 0, 0].Substring(2, (strBase[iRow, 0, 0].IndexOf(",") - 2));
+                    string strToClass = strBase[iRow, 0, 0].Substring(strBase[iRow, 0, 0].IndexOf(",") + 1, (strBase[iRow, 0, 0].IndexOf(")") - strBase[iRow, 0, 0].IndexOf(",") - 1));
                     if (cboFittingMethod.Text == "Linear interpolation")
                     {
                         sw.WriteLine(strFromClass + ";" + strToClass + ";" + cboFittingMethod.Text + ";no;"
-                            + cboFittingMethod.Text + ";" + strBase[k_3, 0, 0] + ";" + txtSavePath.Text);
+                            + cboFittingMethod.Text + ";" + strBase[iRow, 0, 0] + ";" + txtSavePath.Text);
                     }
                     else
                     {
                         sw.WriteLine(strFromClass + ";" + strToClass + ";" + cboFittingMethod.Text + ";no;;"
-                            + strBase[k_3, 0, 0] + ";" + txtSavePath.Text);
+                            + strBase[iRow, 0, 0] + ";" + txtSavePath.Text);
                     }
-                    this.progressBar.Value = k_3;
+                    this.progressBar.Value = iRow;
                 }
                 sw.Close();
                 sw = null;
@@ -734,7 +727,7 @@ namespace TGRAM
             }
         }
 
-        public void NewExcelFileWithContents(string strFilePath, string strFileName, ref string[,,] strTransioBaseArray,
+        public void NewExcelFileWithContents(string strFilePath, string strFileName, ref string[,,] strBase,
             int iRowNumber, int[] arrLagIntervals, int iPixelSize, int iNumOfPixels, string strMethodOfFitting)
         {
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
@@ -744,8 +737,8 @@ namespace TGRAM
 
             excelBook = excelApp.Workbooks.Add(missing);
             excelSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets.Add(missing, missing, 1, missing);
-            string strFromClass = strTransioBaseArray[iRowNumber, 0, 0].Substring(2, (strTransioBaseArray[iRowNumber, 0, 0].IndexOf(",") - 2));
-            string strToClass = strTransioBaseArray[iRowNumber, 0, 0].Substring(strTransioBaseArray[iRowNumber, 0, 0].IndexOf(",") + 1, (strTransioBaseArray[iRowNumber, 0, 0].IndexOf(")") - strTransioBaseArray[iRowNumber, 0, 0].IndexOf(",") - 1));
+            string strFromClass = strBase[iRowNumber, 0, 0].Substring(2, (strBase[iRowNumber, 0, 0].IndexOf(",") - 2));
+            string strToClass = strBase[iRowNumber, 0, 0].Substring(strBase[iRowNumber, 0, 0].IndexOf(",") + 1, (strBase[iRowNumber, 0, 0].IndexOf(")") - strBase[iRowNumber, 0, 0].IndexOf(",") - 1));
             excelSheet.Cells[1, 1] = "From Class";
             excelSheet.Cells[1, 2] = strFromClass;
             excelSheet.Cells[1, 3] = "To Class";
@@ -774,18 +767,18 @@ namespace TGRAM
             excelSheet.Cells[3, 1] = "Lag Interval";
             excelSheet.Cells[4, 1] = "Lag (h)";
             excelSheet.Cells[5, 1] = "P(" + strFromClass + ", " + strToClass + ")";
-            for (int i = 0; i < strTransioBaseArray.GetLength(1); i++)
+            for (int i = 0; i < strBase.GetLength(1); i++)
             {
-                excelSheet.Cells[3, i + 2] = strTransioBaseArray[0, i, 0];
+                excelSheet.Cells[3, i + 2] = strBase[0, i, 0];
             }
             excelSheet.Cells[4, 2] = "0";
             for (int i = 0; i < arrLagIntervals.Length; i++)
             {
                 excelSheet.Cells[4, i + 3] = arrLagIntervals[i];
             }
-            for (int i = 0; i < strTransioBaseArray.GetLength(1); i++)
+            for (int i = 0; i < strBase.GetLength(1); i++)
             {
-                excelSheet.Cells[5, i + 2] = strTransioBaseArray[iRowNumber, i, 2];
+                excelSheet.Cells[5, i + 2] = strBase[iRowNumber, i, 2];
             }
 
             excelSheet.Cells[7, 1] = "Method of Fitting";
@@ -843,7 +836,6 @@ namespace TGRAM
                 }
 
                 string[,] strTransioData = OpenExcel(strExcelFileFullName);
-                string a_square = strTransioData[0, 8];
 
                 if (listViewExcelFile.SelectedItems[0].SubItems[2].Text == "Linear interpolation" 
                     && listViewExcelFile.SelectedItems[0].SubItems[1].Text == "no")
@@ -851,11 +843,11 @@ namespace TGRAM
                     DialogResult result_linearIntOrPij = MessageBoxEx.Show("Using linear interpolation for all the transiograms listed? " + "\n" + "It will take several minutes. ", "Select", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                     if (result_linearIntOrPij == DialogResult.OK)
                     {
-                        int MaxData_Length_Linear = int.Parse(strTransioData[0, 5]);
-                        int MaxData_Num_Linear = int.Parse(strTransioData[3, MaxData_Length_Linear]);
-                        int Data_Num_Linear = int.Parse(strTransioData[3, 2]);
-                        int PixelSize = int.Parse(strTransioData[0, 10]);
-                        int PixelNum = int.Parse(strTransioData[0, 12]);
+                        int iNumOfColumns = int.Parse(strTransioData[0, 5]);
+                        int iMaxLag = int.Parse(strTransioData[3, iNumOfColumns]);
+                        int iDeltaH = int.Parse(strTransioData[3, 2]);
+                        int iPixelSize = int.Parse(strTransioData[0, 10]);
+                        int iNumOfPixels = int.Parse(strTransioData[0, 12]);
                         this.progressBar.Minimum = 0;
                         this.progressBar.Maximum = listViewExcelFile.Items.Count - 1;
                         this.progressBar.Value = 0;
@@ -863,8 +855,8 @@ namespace TGRAM
                         for (int i = 0; i < listViewExcelFile.Items.Count; i++)
                         {
                             OpenExcelAndWriteLinearInterpolationData(this.labelFileName.Text + "\\" + listViewExcelFile.Items[i].Text + Path.GetExtension(strExcelFileFullName),
-                                "Linear interpolation", MaxData_Length_Linear, MaxData_Num_Linear, Data_Num_Linear,
-                                PixelSize, PixelNum);
+                                "Linear interpolation", iNumOfColumns, iMaxLag, iDeltaH,
+                                iPixelSize, iNumOfPixels);
                             this.progressBar.Value = i;
                         }
 
@@ -1140,50 +1132,50 @@ namespace TGRAM
             this.progressBar.Value = 0;
             this.progressBar.Visible = true;
 
-            string a, ea;
-            a = this.labelFileName.Text + "\\" + excelFileInfo[0].FileName;
-            ea = "";
-            if (File.Exists(a + ".xls"))
+            string strFirstFile, strExtension;
+            strFirstFile = this.labelFileName.Text + "\\" + excelFileInfo[0].FileName;
+            strExtension = "";
+            if (File.Exists(strFirstFile + ".xls"))
             {
-                ea = ".xls";
+                strExtension = ".xls";
             }
-            else if (File.Exists(a + ".xlsx"))
+            else if (File.Exists(strFirstFile + ".xlsx"))
             {
-                ea = ".xlsx";
+                strExtension = ".xlsx";
             }
-            string[,] tempStrArray = OpenExcel(this.labelFileName.Text + "\\" + excelFileInfo[0].FileName + ea);
-            int ResultColumnNum = int.Parse(tempStrArray[0, 12]) + 2;
-            string[,] tempStrArray2 = new string[excelFileInfo.Count + 2, ResultColumnNum];
-            for (int i = 0; i < tempStrArray2.GetLength(1); i++)
+            string[,] strDataArray = OpenExcel(this.labelFileName.Text + "\\" + excelFileInfo[0].FileName + strExtension);
+            int ResultColumnNum = int.Parse(strDataArray[0, 12]) + 2;
+            string[,] strResultArray = new string[excelFileInfo.Count + 2, ResultColumnNum];
+            for (int i = 0; i < strResultArray.GetLength(1); i++)
             {
                 if (i == 0)
                 {
-                    tempStrArray2[0, i] = "h (distance unit)";
+                    strResultArray[0, i] = "h (distance unit)";
                 }
                 else
                 {
-                    tempStrArray2[0, i] = tempStrArray[8, i];
+                    strResultArray[0, i] = strDataArray[8, i];
                 }
                 if (i == 0)
                 {
-                    tempStrArray2[1, i] = "h (pixel length)";
+                    strResultArray[1, i] = "h (pixel length)";
                 }
                 else
                 {
-                    tempStrArray2[1, i] = (i - 1).ToString();
+                    strResultArray[1, i] = (i - 1).ToString();
                 }
             }
             for (int i = 0; i < excelFileInfo.Count; i++)
             {
-                tempStrArray = OpenExcelInSpecifiedRange(this.labelFileName.Text + "\\" + excelFileInfo[i].FileName + ea,
+                strDataArray = OpenExcelInSpecifiedRange(this.labelFileName.Text + "\\" + excelFileInfo[i].FileName + strExtension,
                     10, 1, 1, ResultColumnNum);
-                for (int j = 0; j < tempStrArray2.GetLength(1); j++)
+                for (int j = 0; j < strResultArray.GetLength(1); j++)
                 {
-                    tempStrArray2[i + 2, j] = tempStrArray[0, j];
+                    strResultArray[i + 2, j] = strDataArray[0, j];
                 }
                 this.progressBar.Value = i;
             }
-            NewExcelFileAndWriteFinalResult(saveFile.FileName, tempStrArray2);
+            NewExcelFileAndWriteFinalResult(saveFile.FileName, strResultArray);
             MessageBoxEx.Show("The final result has been generated in: " + "\n" + saveFile.FileName);
             this.progressBar.Visible = false;
         }

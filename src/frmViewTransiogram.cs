@@ -799,20 +799,20 @@ namespace TGRAM
                 strText = readerFileInfo.ReadLine();
                 if (strText != null && strText.Trim() != "")
                 {
-                    ListViewItem itemxx = new ListViewItem();
-                    itemxx.Text = strText.Split(';')[5]; //filename
+                    ListViewItem lvItem = new ListViewItem();
+                    lvItem.Text = strText.Split(';')[5]; //filename
                     if (strText.Split(';')[3] == "yes")
                     {
-                        itemxx.BackColor = Color.LightGreen;
-                        itemxx.SubItems.Add(strText.Split(';')[3], itemxx.ForeColor, Color.LightGreen, itemxx.Font);
-                        itemxx.SubItems.Add(strText.Split(';')[4], itemxx.ForeColor, Color.LightGreen, itemxx.Font);
+                        lvItem.BackColor = Color.LightGreen;
+                        lvItem.SubItems.Add(strText.Split(';')[3], lvItem.ForeColor, Color.LightGreen, lvItem.Font);
+                        lvItem.SubItems.Add(strText.Split(';')[4], lvItem.ForeColor, Color.LightGreen, lvItem.Font);
                     }
                     else
                     {
-                        itemxx.SubItems.Add(strText.Split(';')[3]);
-                        itemxx.SubItems.Add(strText.Split(';')[4]);
+                        lvItem.SubItems.Add(strText.Split(';')[3]);
+                        lvItem.SubItems.Add(strText.Split(';')[4]);
                     }
-                    frmMain.m_CurrentWin.listViewExcelFile.Items.Add(itemxx);
+                    frmMain.m_CurrentWin.listViewExcelFile.Items.Add(lvItem);
                 }
 
             }
