@@ -11,7 +11,7 @@ using Xunit;
 
 namespace TGRAM.Tests
 {
-    // jobs 2-6: the File menu and the Estimate tab
+    // the File menu and the Estimate tab
     [Collection("TGRAM")]
     public class EstimateTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TGRAM.Tests
 {
-    // the rules the jobs rest on, on the transiograms of the sample points (see Ui.SamplePoints)
+    // the rules of estimating, fitting and the final result, on the transiograms of the sample points (see Ui.SamplePoints)
     [Collection("TGRAM")]
     public class RuleTests
     {

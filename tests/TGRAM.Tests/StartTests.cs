@@ -11,7 +11,6 @@ namespace TGRAM.Tests
     [Collection("TGRAM")]
     public class StartTests
     {
-        // job 1
         [Fact]
         public void StartOpensMainWindowWithSavedSettingsAndDefaultShapefile()
         {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TGRAM.Tests
 {
-    // jobs 12 and 13: the Style and Help menus
+    // the Style and Help menus
     [Collection("TGRAM")]
     public class StyleHelpTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TGRAM.Tests
 {
-    // jobs 7-11: the View/Fit tab, the View Transiogram dialog and Generate Final Result
+    // the View/Fit tab, the View Transiogram dialog and Generate Final Result
     [Collection("TGRAM")]
     public class ViewFitTests
     {
