@@ -195,7 +195,7 @@ namespace TGRAM
                     {
                         myStyle[i] = new VectorStyle();
                         myStyle[i].PointSize = 5.0F;
-                        ((SolidBrush)myStyle[i].PointColor).Color = pointColor[i];
+                        ((SolidBrush)myStyle[i].PointColor).Color = pointColor[i % pointColor.Length];
                     }
                     Dictionary<string, IStyle> dict = new Dictionary<string, IStyle>();
                     for (int j = 0; j < strList.Count; j++)
@@ -701,25 +701,31 @@ namespace TGRAM
                 string strLine = "";
                 strLine = "FromClass;ToClass;MethodOfModel;FittedOrNot;ModelName;FileName;FilePath";
                 sw.WriteLine(strLine);
-                for (int iRow = 1; iRow < iNumOfRows; iRow++)
+                try
                 {
-                    NewExcelFileWithContents(txtSavePath.Text, strBase[iRow, 0, 0], ref strBase,
-                        iRow, arrLagIntervals, int.Parse(integerInputPixelSize.Text), int.Parse(integerInputNumPixels.Text), cboFittingMethod.Text);
-                    string strFromClass = strBase[iRow, 0, 0].Substring(2, (strBase[iRow, 0, 0].IndexOf(",") - 2));
-                    string strToClass = strBase[iRow, 0, 0].Substring(strBase[iRow, 0, 0].IndexOf(",") + 1, (strBase[iRow, 0, 0].IndexOf(")") - strBase[iRow, 0, 0].IndexOf(",") - 1));
-                    if (cboFittingMethod.Text == "Linear interpolation")
+                    for (int iRow = 1; iRow < iNumOfRows; iRow++)
                     {
-                        sw.WriteLine(strFromClass + ";" + strToClass + ";" + cboFittingMethod.Text + ";no;"
-                            + cboFittingMethod.Text + ";" + strBase[iRow, 0, 0] + ";" + txtSavePath.Text);
+                        NewExcelFileWithContents(txtSavePath.Text, strBase[iRow, 0, 0], ref strBase,
+                            iRow, arrLagIntervals, int.Parse(integerInputPixelSize.Text), int.Parse(integerInputNumPixels.Text), cboFittingMethod.Text);
+                        string strFromClass = strBase[iRow, 0, 0].Substring(2, (strBase[iRow, 0, 0].IndexOf(",") - 2));
+                        string strToClass = strBase[iRow, 0, 0].Substring(strBase[iRow, 0, 0].IndexOf(",") + 1, (strBase[iRow, 0, 0].IndexOf(")") - strBase[iRow, 0, 0].IndexOf(",") - 1));
+                        if (cboFittingMethod.Text == "Linear interpolation")
+                        {
+                            sw.WriteLine(strFromClass + ";" + strToClass + ";" + cboFittingMethod.Text + ";no;"
+                                + cboFittingMethod.Text + ";" + strBase[iRow, 0, 0] + ";" + txtSavePath.Text);
+                        }
+                        else
+                        {
+                            sw.WriteLine(strFromClass + ";" + strToClass + ";" + cboFittingMethod.Text + ";no;;"
+                                + strBase[iRow, 0, 0] + ";" + txtSavePath.Text);
+                        }
+                        this.progressBar.Value = iRow;
                     }
-                    else
-                    {
-                        sw.WriteLine(strFromClass + ";" + strToClass + ";" + cboFittingMethod.Text + ";no;;"
-                            + strBase[iRow, 0, 0] + ";" + txtSavePath.Text);
-                    }
-                    this.progressBar.Value = iRow;
                 }
-                sw.Close();
+                finally
+                {
+                    sw.Close();
+                }
                 sw = null;
                 MessageBoxEx.Show("Excel files for Transiogram data generated in folder: " + "\n" + txtSavePath.Text
                     + "\n" + "Please confirm that the file names and contents in this folder will not be modified manually!"+"\n"+"Meanwhile, confirm that the files will not be deleted manually!");
@@ -854,9 +860,13 @@ namespace TGRAM
                         this.progressBar.Visible = true;
                         for (int i = 0; i < listViewExcelFile.Items.Count; i++)
                         {
-                            OpenExcelAndWriteLinearInterpolationData(this.labelFileName.Text + "\\" + listViewExcelFile.Items[i].Text + Path.GetExtension(strExcelFileFullName),
+                            if (!OpenExcelAndWriteLinearInterpolationData(this.labelFileName.Text + "\\" + listViewExcelFile.Items[i].Text + Path.GetExtension(strExcelFileFullName),
                                 "Linear interpolation", iNumOfColumns, iMaxLag, iDeltaH,
-                                iPixelSize, iNumOfPixels);
+                                iPixelSize, iNumOfPixels))
+                            {
+                                this.progressBar.Visible = false;
+                                return;
+                            }
                             this.progressBar.Value = i;
                         }
 
@@ -906,8 +916,8 @@ namespace TGRAM
                         " has been fitted. Calculate based on the equation: Pij(h)=(Pj/Pi)*Pji(h)?  ", "Select", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result_Pij_fitted == DialogResult.Yes)
                     {
-                        WritePijDataBaseOnPji(this.strExcelFileFullName, this.labelFileName.Text + "\\" + strFileName_Pji + Path.GetExtension(strExcelFileFullName),
-                            "Pij(h)=(Pj/Pi)*Pji(h)");
+                        if (!WritePijDataBaseOnPji(this.strExcelFileFullName, this.labelFileName.Text + "\\" + strFileName_Pji + Path.GetExtension(strExcelFileFullName),
+                            "Pij(h)=(Pj/Pi)*Pji(h)")) return;
 
                         for (int i = 0; i < excelFileInfo.Count; i++)
                         {
@@ -1216,37 +1226,46 @@ namespace TGRAM
         public string[,] OpenExcelInSpecifiedRange(string strFullFileName, int iStartRow, int iStartColumn, int iNumRows, int iNumColumns)
         {
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-            Microsoft.Office.Interop.Excel.Workbook excelBook = excelApp.Workbooks.Open(strFullFileName);
-            Microsoft.Office.Interop.Excel.Worksheet excelSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets[1];
+            Microsoft.Office.Interop.Excel.Workbook excelBook = null;
             object missing = System.Reflection.Missing.Value;
-            if (iNumRows == 0)
+            try
             {
-                iNumRows = excelSheet.UsedRange.Rows.Count;
-                iNumColumns = excelSheet.UsedRange.Columns.Count;
-            }
-            string[,] strDataArray = new string[iNumRows, iNumColumns];
-            for (int i = 0; i < iNumRows; i++)
-            {
-                for (int j = 0; j < iNumColumns; j++)
+                excelBook = excelApp.Workbooks.Open(strFullFileName);
+                Microsoft.Office.Interop.Excel.Worksheet excelSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets[1];
+                if (iNumRows == 0)
                 {
-                    object value = ((Microsoft.Office.Interop.Excel.Range)excelSheet.Cells[iStartRow + i, iStartColumn + j]).Value2;
-                    strDataArray[i, j] = value == null ? null : value.ToString();
+                    iNumRows = excelSheet.UsedRange.Rows.Count;
+                    iNumColumns = excelSheet.UsedRange.Columns.Count;
                 }
+                string[,] strDataArray = new string[iNumRows, iNumColumns];
+                for (int i = 0; i < iNumRows; i++)
+                {
+                    for (int j = 0; j < iNumColumns; j++)
+                    {
+                        object value = ((Microsoft.Office.Interop.Excel.Range)excelSheet.Cells[iStartRow + i, iStartColumn + j]).Value2;
+                        strDataArray[i, j] = value == null ? null : value.ToString();
+                    }
+                }
+                return strDataArray;
             }
-            excelBook.Close(false, missing, missing);
-            excelApp.Quit();
-            return strDataArray;
+            finally
+            {
+                if (excelBook != null) excelBook.Close(false, missing, missing);
+                excelApp.Quit();
+            }
         }
 
         //write rows 8-10 of a transiogram file: the model's name (and parameters), the lags 0, pSize, 2*pSize, ..., and the transiogram's values at them
         public bool WriteModelResultToExcel(string strFullFileName, string[] strModelRow, int iPixelSize, string strTransiogramName, double[] dblValues)
         {
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            Microsoft.Office.Interop.Excel.Workbook excelBook = null;
+            object missing = System.Reflection.Missing.Value;
             try
             {
-                Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-                Microsoft.Office.Interop.Excel.Workbook excelBook = excelApp.Workbooks.Open(strFullFileName);
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
+                excelBook = excelApp.Workbooks.Open(strFullFileName);
                 Microsoft.Office.Interop.Excel.Worksheet excelSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelBook.Worksheets[1];
-                object missing = System.Reflection.Missing.Value;
                 excelSheet.Cells[8, 1] = "Model";
                 for (int i = 0; i < 6; i++)
                 {
@@ -1260,8 +1279,6 @@ namespace TGRAM
                     excelSheet.Cells[10, i + 2] = dblValues[i];
                 }
                 excelBook.Save();
-                excelBook.Close(false, missing, missing);
-                excelApp.Quit();
                 return true;
             }
             catch (Exception ex)
@@ -1269,9 +1286,14 @@ namespace TGRAM
                 MessageBoxEx.Show("Can not write the file " + strFullFileName + ": " + ex.Message);
                 return false;
             }
+            finally
+            {
+                if (excelBook != null) excelBook.Close(false, missing, missing);
+                if (excelApp != null) excelApp.Quit();
+            }
         }
 
-        public void OpenExcelAndWriteLinearInterpolationData(string strFullFileName, string strMethod, int iNumOfColumns, int iMaxLag, int iDeltaH, int iPixelSize, int iNumOfPixels)
+        public bool OpenExcelAndWriteLinearInterpolationData(string strFullFileName, string strMethod, int iNumOfColumns, int iMaxLag, int iDeltaH, int iPixelSize, int iNumOfPixels)
         {
             string[,] strDataArray = OpenExcel(strFullFileName);
             double[] dblValues = new double[iNumOfPixels + 1];
@@ -1284,11 +1306,11 @@ namespace TGRAM
                 double p1 = double.Parse(strDataArray[4, k + 2]);
                 dblValues[i] = p0 + (p1 - p0) * (h - k * iDeltaH) / iDeltaH;
             }
-            WriteModelResultToExcel(strFullFileName, new string[] { strMethod }, iPixelSize, strDataArray[4, 0], dblValues);
+            return WriteModelResultToExcel(strFullFileName, new string[] { strMethod }, iPixelSize, strDataArray[4, 0], dblValues);
         }
 
         //Pij(h)=(Pj/Pi)*Pji(h), Pj and Pi the proportions in row 1 of the two files, Pji(h) row 10 of the fitted reverse transiogram
-        public void WritePijDataBaseOnPji(string strFileIJ, string strFileJI, string strModelName)
+        public bool WritePijDataBaseOnPji(string strFileIJ, string strFileJI, string strModelName)
         {
             string[,] strIJ = OpenExcel(strFileIJ);
             string[,] strJI = OpenExcel(strFileJI);
@@ -1299,7 +1321,7 @@ namespace TGRAM
             {
                 dblValues[i] = dblPj / dblPi * double.Parse(strJI[9, i + 1]);
             }
-            WriteModelResultToExcel(strFileIJ, new string[] { strModelName }, int.Parse(strIJ[0, 10]), strIJ[4, 0], dblValues);
+            return WriteModelResultToExcel(strFileIJ, new string[] { strModelName }, int.Parse(strIJ[0, 10]), strIJ[4, 0], dblValues);
         }
 
         private void referencesToolStripMenuItem_Click(object sender, EventArgs e)

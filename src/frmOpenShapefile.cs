@@ -80,6 +80,11 @@ namespace TGRAM
             strPath = Path.GetFullPath(strPath);
             string strField = cboField.Text;
             ArrayList strList = frmMain.GetUniqueValue(m_ds, strField);
+            if (strList.Count == 0)
+            {
+                MessageBoxEx.Show("The shapefile has no class values in this field.");
+                return;
+            }
 
             frmMain main = frmMain.m_CurrentWin;
             Dictionary<string, IStyle> dict = new Dictionary<string, IStyle>();
@@ -87,7 +92,7 @@ namespace TGRAM
             {
                 VectorStyle myStyle = new VectorStyle();
                 myStyle.PointSize = 5.0F;
-                ((SolidBrush)myStyle.PointColor).Color = main.pointColor[i];
+                ((SolidBrush)myStyle.PointColor).Color = main.pointColor[i % main.pointColor.Length];
                 dict.Add(strList[i].ToString(), myStyle);
             }
             VectorLayer layVector = new VectorLayer(Path.GetFileName(strPath));
@@ -107,12 +112,13 @@ namespace TGRAM
 
             if (chkDefault.Checked)
             {
-                StreamWriter sw = new StreamWriter(Path.Combine(Application.StartupPath, "StartMap.ini"));
-                sw.WriteLine(strPath);
-                sw.WriteLine(strField);
-                sw.WriteLine(strList.Count);
-                foreach (object value in strList) sw.WriteLine(value.ToString());
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(Path.Combine(Application.StartupPath, "StartMap.ini")))
+                {
+                    sw.WriteLine(strPath);
+                    sw.WriteLine(strField);
+                    sw.WriteLine(strList.Count);
+                    foreach (object value in strList) sw.WriteLine(value.ToString());
+                }
             }
             this.DialogResult = DialogResult.OK;
             this.Close();
