@@ -287,6 +287,11 @@ namespace TGRAM
                     MessageBoxEx.Show("Please input a valid value of lambda.");
                     return;
                 }
+                if (double.Parse(doubleInput_a.Text.Trim()) <= 0)
+                {
+                    MessageBoxEx.Show("Please input a valid value of a.");
+                    return;
+                }
             }
             else 
             {
